@@ -193,7 +193,7 @@ public class Move : MonoBehaviour {
 		if (CheckIFEndLevel (0) == true) {
 			Player_Object [0].transform.localPosition = Posisi_Player [0];
 			Player_Object [1].transform.localPosition = Posisi_Player [1];
-			Player_Object [0].transform.DOMoveX (Target_Image [1].transform.position.x + 12f, 3f, false);
+			Player_Object [0].transform.DOMoveX (Target_Image [0].transform.position.x + 12f, 3f, false);
 			UI_Stage.sprite = UI_Stage_Image [5];
 			UI_Stage.GetComponent<RectTransform> ().DOAnchorPos (new Vector2 (147f, 11f), 1, false);
 			StartCoroutine (Transition_Exit ());
@@ -304,7 +304,7 @@ public class Move : MonoBehaviour {
 		if (CheckIFEndLevel (2) == true) {
 			Player_Object [0].transform.localPosition = Posisi_Player [0];
 			Player_Object [1].transform.localPosition = Posisi_Player [1];
-			Player_Object [0].transform.DOMoveX (Target_Image [9].transform.position.x + 12f, 3f, false);
+			Player_Object [0].transform.DOMoveX (Target_Image [2].transform.position.x + 12f, 3f, false);
 			UI_Stage.sprite = UI_Stage_Image [5];
 			UI_Stage.GetComponent<RectTransform> ().DOAnchorPos (new Vector2 (147f, 11f), 1, false);
 			StartCoroutine (Transition_Exit ());
@@ -353,6 +353,9 @@ public class Move : MonoBehaviour {
 		Semprot.clip = SuaraButuh [0];
 		Semprot.Play ();
 		if (CheckIFEndLevel (3) == true) {
+			Player_Object [0].transform.localPosition = Posisi_Player [0];
+			Player_Object [1].transform.localPosition = Posisi_Player [1];
+			Player_Object [0].transform.DOMoveX (Target_Image [3].transform.position.x + 12f, 3f, false);
 			UI_Stage.sprite = UI_Stage_Image [5];
 			UI_Stage.GetComponent<RectTransform> ().DOAnchorPos (new Vector2 (147f, 11f), 1, false);
 			StartCoroutine (Transition_Exit ());
@@ -506,7 +509,7 @@ public class Move : MonoBehaviour {
 		if (CheckIFEndLevel (6) == true) {
 			Player_Object [0].transform.localPosition = Posisi_Player [0];
 			Player_Object [1].transform.localPosition = Posisi_Player [1];
-			Player_Object [0].transform.DOMoveX (Target_Image [9].transform.position.x + 12f, 3f, false);
+			Player_Object [0].transform.DOMoveX (Target_Image [6].transform.position.x + 12f, 3f, false);
 			UI_Stage.sprite = UI_Stage_Image [5];
 			UI_Stage.GetComponent<RectTransform> ().DOAnchorPos (new Vector2 (147f, 11f), 1, false);
 			StartCoroutine (Transition_Exit ());
@@ -557,7 +560,7 @@ public class Move : MonoBehaviour {
 		if (CheckIFEndLevel (7) == true) {
 			Player_Object [0].transform.localPosition = Posisi_Player [0];
 			Player_Object [1].transform.localPosition = Posisi_Player [1];
-			Player_Object [0].transform.DOMoveX (Target_Image [9].transform.position.x + 12f, 3f, false);
+			Player_Object [0].transform.DOMoveX (Target_Image [7].transform.position.x + 12f, 3f, false);
 			UI_Stage.sprite = UI_Stage_Image [5];
 			UI_Stage.GetComponent<RectTransform> ().DOAnchorPos (new Vector2 (147f, 11f), 1, false);
 			StartCoroutine (Transition_Exit ());
@@ -607,7 +610,7 @@ public class Move : MonoBehaviour {
 		if (CheckIFEndLevel (8) == true) {
 			Player_Object [0].transform.localPosition = Posisi_Player [0];
 			Player_Object [1].transform.localPosition = Posisi_Player [1];
-			Player_Object [0].transform.DOMoveX (Target_Image [9].transform.position.x + 12f, 3f, false);
+			Player_Object [0].transform.DOMoveX (Target_Image [8].transform.position.x + 12f, 3f, false);
 			UI_Stage.sprite = UI_Stage_Image [5];
 			UI_Stage.GetComponent<RectTransform> ().DOAnchorPos (new Vector2 (147f, 11f), 1, false);
 			StartCoroutine (Transition_Exit ());

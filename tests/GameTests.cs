@@ -111,11 +111,23 @@ public class GameTests
 		Assert.Equal ("scene 4 loaded\n", Run ("wait 0.1"));
 	}
 
-	[Fact]
-	public void LastLevelGoesBackToSceneOne ()
+	// A scene's Target_Image holds one target a stage; the last level goes back to scene 1.
+	[Theory]
+	[InlineData (1, 8, "scene 1 loaded")]
+	[InlineData (3, 3, "scene 4 loaded")]
+	[InlineData (7, 3, "scene 4 loaded")]
+	[InlineData (8, 3, "scene 4 loaded")]
+	[InlineData (9, 3, "scene 4 loaded")]
+	public void LevelLeavesAfterItsLastStage (int stages, int levelBerapa, string loaded)
 	{
-		Run ("scene 8", "add m Move", "set m.jumlahLevel 1", "set m.levelBerapa 8", "wait 10.3");
-		Assert.EndsWith ("transition exit\nscene 1 loaded\n", Run ("click m.Stage_1_Correct", "wait 4.4"));
+		Run ("scene " + levelBerapa, "add m Move", "set m.jumlahLevel " + stages, "set m.levelBerapa " + levelBerapa);
+		Move level = (Move)UnityEngine.Object.FindObjectOfType (typeof (Move));
+		Array.Resize (ref level.Target_Image, stages);
+		Run ("wait 10.3");
+		for (int stage = 1; stage < stages; stage++) {
+			Run ("click m.Stage_" + stage + "_Correct", "wait 8.4");
+		}
+		Assert.EndsWith ("transition exit\n" + loaded + "\n", Run ("click m.Stage_" + stages + "_Correct", "wait 4.4"));
 	}
 
 	[Fact]
